@@ -1,0 +1,7 @@
+namespace Zalvotia.Abp.Sms.Shared;
+
+using Volo.Abp.Modularity;
+
+public class AbpSmsSharedModule : AbpModule
+{
+}

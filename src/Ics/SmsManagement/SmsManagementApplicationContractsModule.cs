@@ -1,0 +1,7 @@
+namespace Zalvotia.Ics.SmsManagement;
+
+using Volo.Abp.Modularity;
+
+public class SmsManagementApplicationContractsModule : AbpModule
+{
+}
