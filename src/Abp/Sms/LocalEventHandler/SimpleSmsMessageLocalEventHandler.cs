@@ -13,11 +13,11 @@ namespace Zalvotia.Abp.Sms.LocalEventHandler
     /// </summary>
     public class SimpleSmsMessageLocalEventHandler : ILocalEventHandler<SimpleSmsMessage>, ITransientDependency
     {
-        private readonly ISmsRecordAppService _smsRecordAppServer;
+        private readonly ISmsRecordAppService _smsRecordAppService;
 
-        public SimpleSmsMessageLocalEventHandler(ISmsRecordAppService smsRecordAppServer)
+        public SimpleSmsMessageLocalEventHandler(ISmsRecordAppService smsRecordAppService)
         {
-            _smsRecordAppServer = smsRecordAppServer;
+            _smsRecordAppService = smsRecordAppService;
         }
 
         public async Task HandleEventAsync(SimpleSmsMessage eventData)
@@ -54,7 +54,7 @@ namespace Zalvotia.Abp.Sms.LocalEventHandler
             recordInput.SmsServer = eventData.SmsServer;
             recordInput.Module = eventData.Module;
 
-            await _smsRecordAppServer.SendAsync(recordInput);
+            await _smsRecordAppService.SendAsync(recordInput);
         }
     }
 }
