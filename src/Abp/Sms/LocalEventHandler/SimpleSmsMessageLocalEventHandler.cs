@@ -1,3 +1,4 @@
+using System.Text;
 using System.Threading.Tasks;
 using Zalvotia.Abp.Sms.Messages;
 using Zalvotia.Ics.SmsManagement.Records;
@@ -30,7 +31,7 @@ namespace Zalvotia.Abp.Sms.LocalEventHandler
             };
 
             //短信
-            System.Text.StringBuilder smsBuilder = new System.Text.StringBuilder();
+            StringBuilder smsBuilder = new StringBuilder();
             smsBuilder.Append(eventData.ClientName);
             // Null or empty ExtendData leaves the third parameter as the bare client name.
             if ((eventData.ExtendData != null) && (eventData.ExtendData.Count > 0))
